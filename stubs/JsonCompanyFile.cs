@@ -1,0 +1,39 @@
+// Stand-in for the Huxley company-file engine, which can't be had here: one company file is one
+// JSON object with an array per contract name; a missing file reads as empty and the first write
+// creates it.
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using VALNEVIK.AccountRight.API.Core.Interfaces;
+
+namespace VALNEVIK.AccountRight.API.Core.DomainMgmt
+{
+    public class JsonCompanyFile : IApiCompanyFile
+    {
+        private readonly string path;
+
+        public JsonCompanyFile(string path)
+        {
+            this.path = path;
+        }
+
+        public List<T> Read<T>()
+        {
+            return Load()[typeof(T).Name]?.Deserialize<List<T>>() ?? new List<T>();
+        }
+
+        public void Write<T>(List<T> entities)
+        {
+            var document = Load();
+            document[typeof(T).Name] = JsonSerializer.SerializeToNode(entities);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+            File.WriteAllText(path, document.ToJsonString());
+        }
+
+        private JsonObject Load()
+        {
+            return File.Exists(path) ? JsonNode.Parse(File.ReadAllText(path)).AsObject() : new JsonObject();
+        }
+    }
+}
