@@ -22,27 +22,18 @@ namespace VALNEVIK.AccountRight.API.Core.DomainMgmt
                 entity.Id = Guid.NewGuid().ToString();
             }
 
-            var file = (JsonCompanyFile)companyFile;
-            var entities = file.Read<T>();
-            entities.Add(entity);
-            file.Write(entities);
+            ((JsonCompanyFile)companyFile).Change<T>(entities => entities.Add(entity));
             return entity;
         }
 
         public void Update(IApiCompanyFile companyFile, T entity)
         {
-            var file = (JsonCompanyFile)companyFile;
-            var entities = file.Read<T>();
-            entities[entities.FindIndex(stored => stored.Id == entity.Id)] = entity;
-            file.Write(entities);
+            ((JsonCompanyFile)companyFile).Change<T>(entities => entities[entities.FindIndex(stored => stored.Id == entity.Id)] = entity);
         }
 
         public void Delete(IApiCompanyFile companyFile, string key)
         {
-            var file = (JsonCompanyFile)companyFile;
-            var entities = file.Read<T>();
-            entities.RemoveAll(stored => stored.Id == key);
-            file.Write(entities);
+            ((JsonCompanyFile)companyFile).Change<T>(entities => entities.RemoveAll(stored => stored.Id == key));
         }
     }
 }
