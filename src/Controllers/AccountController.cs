@@ -6,6 +6,7 @@ using VALNEVIK.AccountRight.API.Core.DomainMgmt;
 using VALNEVIK.AccountRight.API.Core.Interfaces;
 using VALNEVIK.AccountRight.API.Core.Interfaces.DTOs;
 using VALNEVIK.AccountRight.API.Version1.Contracts;
+using VALNEVIK.AccountRight.API.Version1.Controllers.Proxies;
 
 namespace VALNEVIK.AccountRight.API.Version1.Controllers.Controllers
 {
@@ -14,7 +15,7 @@ namespace VALNEVIK.AccountRight.API.Version1.Controllers.Controllers
     /// AccountControllerProxy so parent account links are filled in.
     /// </summary>
     [Serializable]
-    public class AccountController : MutableBaseController<Account, VALNEVIK.AccountRight.API.Version1.Controllers.Proxies.AccountControllerProxy>
+    public class AccountController : MutableBaseController<Account, AccountControllerProxy>
     {
         /// <summary>
         /// Deserialization constructor required by the Serializable pattern; it only forwards to

@@ -6,6 +6,7 @@ using VALNEVIK.AccountRight.API.Core.DomainMgmt;
 using VALNEVIK.AccountRight.API.Core.Interfaces;
 using VALNEVIK.AccountRight.API.Core.Interfaces.DTOs;
 using VALNEVIK.AccountRight.API.Version1.Contracts;
+using VALNEVIK.AccountRight.API.Version1.Controllers.Proxies;
 
 namespace VALNEVIK.AccountRight.API.Version1.Controllers.Controllers
 {
@@ -14,7 +15,7 @@ namespace VALNEVIK.AccountRight.API.Version1.Controllers.Controllers
     /// identifier before links are built.
     /// </summary>
     [Serializable]
-    public class EmployeeController : MutableBaseController<Employee, VALNEVIK.AccountRight.API.Version1.Controllers.Proxies.EmployeeControllerProxy>
+    public class EmployeeController : MutableBaseController<Employee, EmployeeControllerProxy>
     {
         /// <summary>
         /// Deserialization constructor required by the Serializable pattern; it only forwards to
