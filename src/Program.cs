@@ -7,7 +7,7 @@ using VALNEVIK.AccountRight.API.Core.DomainMgmt;
 using VALNEVIK.AccountRight.API.Core.Interfaces;
 using VALNEVIK.AccountRight.API.Version1.Controllers;
 
-// The start: JSON keeps the contracts' own property names, as the company file does.
+// JSON keeps the contracts' own property names, as the company file does.
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddControllers().AddJsonOptions(options => options.JsonSerializerOptions.PropertyNamingPolicy = null);
 builder.Services.AddHttpContextAccessor();
